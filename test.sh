@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 . ./services.sh
 
 dotnet build Sto_Move.slnx -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
-start_display
+start_services || { echo "0 passed, 1 failed"; exit 1; }
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp)
 mono "$runner" tests/bin/Debug/net48/Sto_Move.Tests.dll -noshadow 2>&1 | tee "$out"
