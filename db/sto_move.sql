@@ -73,7 +73,8 @@ CREATE TABLE dbo.work_order (
     "WO_FA_UID" text,
     "WorkHour_30FinishTime" timestamp,
     "维修历史" boolean,
-    created timestamp NOT NULL
+    created timestamp NOT NULL,
+    "FWD_BillUID" int GENERATED ALWAYS AS ("业务主键") STORED
 );
 
 CREATE VIEW dbo.view_FWorkOrder AS

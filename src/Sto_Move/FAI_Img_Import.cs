@@ -24,6 +24,7 @@ namespace Sto_Move
         public int warehouse_id = -1;
         public string full_id = string.Empty;
         public DateTime _date = DateTime.Now;
+        private string strFileNames = string.Empty;
         public FAI_Img_Import()
         {
             InitializeComponent();
@@ -61,7 +62,7 @@ namespace Sto_Move
                 DialogResult = DialogResult.Cancel;
                 return;
             }
-            string strFileNames = string.Empty;
+            strFileNames = string.Empty;
             using (OpenFileDialog _openFileDLG = new OpenFileDialog())
             {
                 _openFileDLG.Title = "请选择要上传投单确认书的图片";
@@ -71,10 +72,10 @@ namespace Sto_Move
                 _openFileDLG.RestoreDirectory = true;
                 if (_openFileDLG.ShowDialog() == DialogResult.OK)
                 {
-                    // Paths are joined with ';' and no leading separator: a.png and b.png give
-                    // "a.png;b.png".
+                    // Paths are joined with '|', the separator UploadAsync splits on, and no
+                    // leading separator: a.png and b.png give "a.png|b.png".
                     foreach (string _fileName in _openFileDLG.FileNames)
-                        strFileNames += (strFileNames == string.Empty ? string.Empty : ";") + _fileName;
+                        strFileNames += (strFileNames == string.Empty ? string.Empty : "|") + _fileName;
                 }
             }
             // No file picked, or the dialog cancelled, closes the form with Cancel.
@@ -94,6 +95,31 @@ namespace Sto_Move
                 return;
             }
             DialogResult = DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Uploads the chosen images for the document and keeps what the service read from them in
+        /// ai_result.
+        /// </summary>
+        void Load_upload()
+        {
+            if (!IsTokenValid(orion_token))
+            {
+                SetProcessMsg("获取Orion图片验证令牌中...");
+                var _token_result = GetOrionSuulgatsToken();
+                if (!_token_result.is_succeeded)
+                {
+                    SetOrShowErrMsg(_token_result.msg);
+                    return;
+                }
+            }
+            Common_Output _upload_result = CloudUploader.UploadAsync(orion_webapi_url, orion_token, full_id, _date.ToString("yyyy-MM-dd"), warehouse_id, strFileNames, string.Empty).Result;
+            if (!_upload_result.is_succeeded)
+            {
+                SetOrShowErrMsg(_upload_result.msg);
+                return;
+            }
+            ai_result = (IIIOutput)_upload_result.data;
         }
 
         protected override void Dispose(bool disposing)

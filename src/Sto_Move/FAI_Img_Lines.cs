@@ -595,6 +595,45 @@ namespace Sto_Move
         {
             public FAI_Img_Lines Owner;
             public DataTable LinesTable;
+
+            /// <summary>
+            /// One line per line the service read. An expiry text that is a date also fills
+            /// expiration_date.
+            /// </summary>
+            public void Process()
+            {
+                foreach (IIIResultLine line in Owner.ai_result.lines)
+                {
+                    DataRow row = LinesTable.NewRow();
+                    row["line_no"] = line.line_no;
+                    row["barcode"] = line.supp_barcode;
+                    row["name"] = line.supp_name;
+                    row["unit_amount"] = line.supp_qty;
+                    row["Property_77"] = line.supp_price;
+                    if (line.group_num != string.Empty) row["group_num"] = line.group_num;
+                    row["Property_76"] = line.qty;
+                    row["Property_78"] = line.price_unit;
+                    row["Property_80"] = line.supp_total;
+                    row["Property_61"] = line.supp_date_end;
+                    try
+                    {
+                        row["expiration_date"] = CloudUploader.ParseDate(line.supp_date_end);
+                    }
+                    catch (FormatException)
+                    {
+                    }
+                    LinesTable.Rows.Add(row);
+                }
+            }
+
+            /// <summary>
+            /// Shows the lines and loads the product lookups for the warehouse.
+            /// </summary>
+            public void Finish()
+            {
+                Owner.gridControl1.DataSource = LinesTable;
+                Owner.load_customer_finish(false);
+            }
         }
 
         private sealed partial class LoadContext
@@ -602,6 +641,33 @@ namespace Sto_Move
             public string WarehouseCode;
             public string StatusText;
             public FAI_Img_Lines Owner;
+
+            /// <summary>
+            /// Rounds each line's quantity to whole units and sets its unit price to the line total
+            /// over that quantity, to two decimals. Lines with no quantity or total are left as they are.
+            /// </summary>
+            public void Process()
+            {
+                int rounded = 0;
+                Owner.isChanging = false;
+                foreach (DataRow row in Owner.dsLookup.Tables[Owner.tblInvoiceLine].Rows)
+                {
+                    if (NULL.Contains(row["Property_76"]) || NULL.Contains(row["Property_80"])) continue;
+                    decimal qty = Math.Round(Convert.ToDecimal(row["Property_76"]), 0, MidpointRounding.AwayFromZero);
+                    if (qty <= 0) continue;
+                    row["Property_76"] = qty;
+                    row["Property_78"] = Math.Round(Convert.ToDecimal(row["Property_80"]) / qty, 2, MidpointRounding.AwayFromZero);
+                    rounded++;
+                }
+                Owner.isChanging = true;
+                StatusText = WarehouseCode + ": " + rounded.ToString() + " мөрийн тоо, үнийг дугуйлсан";
+            }
+
+            public void Finish()
+            {
+                Owner.tbErr.Text = StatusText;
+                Owner.bandedGridView1.RefreshData();
+            }
         }
     }
 }

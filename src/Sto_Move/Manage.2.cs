@@ -11,6 +11,8 @@ namespace Sto_Move
 {
     public partial class Manage : FormPlugin
     {
+        private SqlCommand DBQuery;
+
         private void SaveAndCommit()
         {
             if (DefaultSettings.is_OF_DB)

@@ -639,5 +639,20 @@ namespace Sto_Move
 				FormPlugin.ShowLoading(new FLoadingForm.TheProcess(this.SaveAndCommit), new FLoadingForm.TheActionIfSucceed(this.RecalculateCost), LocalStrings.cn(-1795575262));
 			}
 		}
+		/// <summary>
+		/// Holds the success action of ConfirmAndProcess, made once and shared by every form.
+		/// </summary>
+		private sealed class ActionHolder
+		{
+			public static readonly ActionHolder instance = new ActionHolder();
+			public static FLoadingForm.TheActionIfSucceed successAction;
+			/// <summary>
+			/// RecreateRecord has already marked the document changed; nothing more follows a
+			/// successful recreate.
+			/// </summary>
+			public void AfterRecreate()
+			{
+			}
+		}
 	}
 }

@@ -24,6 +24,7 @@ namespace Sto_Move
 
       public DateTime systemdate;
       public Manage parent_form;
+      private DevExpress.XtraEditors.XtraForm _parent_form;
       public bool has_VAT;
       private decimal originalPrice;
       private bool isImport;
@@ -1892,6 +1893,11 @@ UPDATE invMoveItems SET series = @series, date_end = @date_end, date_save = getd
       {
          public ManageLine Owner;
          public int NewRowId;
+
+         public void SelectNewRow()
+         {
+            Owner.lueSerial.EditValue = NewRowId;
+         }
       }
 
       private sealed partial class FormLoadContext
@@ -1900,12 +1906,42 @@ UPDATE invMoveItems SET series = @series, date_end = @date_end, date_save = getd
          public string DocumentNumber;
          public string DocumentNote;
          public DataSet LoadedData;
+
+         /// <summary>
+         /// Loads the code table and the warehouse's series; Shown binds the series editor after.
+         /// </summary>
+         public void LoadData()
+         {
+            Owner.productFillPopup();
+            Owner.fillWarehouses(true);
+         }
+
+         public void ApplyLoadedData()
+         {
+            Owner.ds.Merge(LoadedData);
+         }
       }
 
       private sealed partial class ItemLoadContext
       {
          public ManageLine Owner;
          public string BarcodeValue;
+
+         /// <summary>
+         /// Loads the series of the chosen product.
+         /// </summary>
+         public void LoadItem()
+         {
+            Owner.fillSeries();
+         }
+
+         /// <summary>
+         /// No serial of the new list is chosen yet.
+         /// </summary>
+         public void ApplyItem()
+         {
+            Owner.lueSerial.EditValue = null;
+         }
       }
    }
 }

@@ -193,8 +193,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string GetDisplayText(object editValue)
         {
             var row = FindRow(editValue);
-            if (row != null && row.Table.Columns.Contains(DisplayMember)) return Convert.ToString(row[DisplayMember]);
-            return editValue == null || editValue is DBNull || string.IsNullOrEmpty(ValueMember) ? base.GetDisplayText(editValue) : NullText ?? string.Empty;
+            return row != null && row.Table.Columns.Contains(DisplayMember) ? Convert.ToString(row[DisplayMember]) : NullText ?? string.Empty;
         }
     }
 

@@ -395,6 +395,15 @@ namespace DevExpress.XtraEditors
             properties.Buttons.Changed += (s, e) => BuildButtons();
         }
 
+        /// <summary>The button the editor shows when its settings give none.</summary>
+        protected virtual ButtonPredefines? DefaultButton => null;
+
+        protected override void OnCreateControl()
+        {
+            if (Properties.Buttons.Count == 0 && DefaultButton.HasValue) Properties.Buttons.Add(new EditorButton(DefaultButton.Value));
+            base.OnCreateControl();
+        }
+
         public event ButtonPressedEventHandler ButtonClick;
 
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
@@ -469,8 +478,9 @@ namespace DevExpress.XtraEditors
     {
         public DateEdit() : base(new RepositoryItemDateEdit())
         {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
         }
+
+        protected override ButtonPredefines? DefaultButton => ButtonPredefines.Combo;
 
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
 
@@ -540,9 +550,10 @@ namespace DevExpress.XtraEditors
         {
         }
 
+        protected override ButtonPredefines? DefaultButton => ButtonPredefines.Combo;
+
         protected LookUpEdit(RepositoryItemLookUpEdit properties) : base(properties)
         {
-            Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
             MaskBox.ReadOnly = true;
             MaskBox.Click += (s, e) => { if (Properties.ShowDropDown != ShowDropDown.Never) ShowPopup(); };
         }

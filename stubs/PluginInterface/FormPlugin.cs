@@ -335,7 +335,7 @@ namespace PluginInterface
             foreach (var p in webApiParams)
             {
                 var parameter = new SqlParameter("@" + p.name, p.value ?? DBNull.Value);
-                if (Enum.TryParse(p.type, true, out SqlDbType type)) parameter.SqlDbType = type;
+                if (Enum.TryParse(p.type, true, out SqlDbType type) && Enum.IsDefined(typeof(SqlDbType), type)) parameter.SqlDbType = type;
                 if (p.size > 0) parameter.Size = p.size;
                 DBRes.AddParam(parameter);
             }

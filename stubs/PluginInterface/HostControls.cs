@@ -80,6 +80,7 @@ namespace PluginInterface
                 sql = value;
                 ds.Tables.Clear();
                 var table = ds.Tables.Add("lookup");
+                if (string.IsNullOrWhiteSpace(value)) return;
                 try
                 {
                     var conn = FormPlugin.DBRes.conn;
