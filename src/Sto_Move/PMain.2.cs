@@ -132,16 +132,16 @@ namespace Sto_Move
 		/// </summary>
 		private void RefreshAll_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			aan();
-			aao();
-			aam();
+			RefreshMainGrid();
+			RefreshDetailGrid();
+			SetButtonsState();
 		}
 
 		private void RefreshAllSecond_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			aan();
-			aao();
-			aam();
+			RefreshMainGrid();
+			RefreshDetailGrid();
+			SetButtonsState();
 		}
 
 		private void ReportType_EditValueChanged(object sender, EventArgs e)

@@ -26,7 +26,7 @@ namespace Sto_Move
         /// Painting priority: a selected cell always shows blue on white and skips every other
         /// rule, so selection stays visible over the status colours.
         /// </summary>
-        private void gridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
+        private void mb_Grid_CellFill(object sender, RowCellStyleEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
 
@@ -120,7 +120,7 @@ namespace Sto_Move
             return result;
         }//Select хийсэн мөрүүдний утгийг хэвлэж авах функц
 
-        private void gridView_KeyDown(object sender, KeyEventArgs e)
+        private void gvList_KeyDown(object sender, KeyEventArgs e)
         {
             // Escape closes the form with Cancel before any other key handling.
             if (e.KeyCode == Keys.Escape)
@@ -208,7 +208,7 @@ namespace Sto_Move
 
             int FocusedRowHandle = wr.FocusedRowHandle;
 
-            ShowLoading(aar);
+            ShowLoading(LoadData);
 
             qs.DataSource = ds.Tables[ow];
 
@@ -508,7 +508,7 @@ namespace Sto_Move
         {
         }
 
-        private void gridViewMain_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void gvList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Only a double-click on a data row opens the editor; clicks on headers or empty space
             // are ignored.
@@ -520,7 +520,7 @@ namespace Sto_Move
             btnEdit_ItemClick(null, null);
         }
 
-        private void gridViewMain_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        private void gvList_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             if (isLoading == true)
             {

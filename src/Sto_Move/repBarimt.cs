@@ -42,6 +42,13 @@ namespace Sto_Move
         protected override string[] Columns => new[] { "line_no", "item_code", "th_itemname", "qty", "price", "amount" };
     }
 
+    public class repBarimtBySalePrice_Wide : repBarimt
+    {
+        protected override string Caption => "Баримт (зарах үнээр, өргөн)";
+
+        protected override string[] Columns => new[] { "line_no", "item_code", "th_itemname", "qty", "default_price", "price", "amount" };
+    }
+
     public class repBarimtByFull : repBarimt
     {
         protected override string Caption => "Баримт (бүтэн)";
