@@ -163,6 +163,9 @@ namespace PluginInterface
                 }
                 inProcess = false;
             });
+            // The loading form is modal: the other forms take no input until the process ends.
+            var blocked = Application.OpenForms.Cast<Form>().Where(f => f.Enabled).ToList();
+            blocked.ForEach(f => f.Enabled = false);
             using (var loading = new FLoadingForm())
             {
                 loading.Show();
@@ -175,6 +178,7 @@ namespace PluginInterface
                 }
                 loading.Close();
             }
+            blocked.ForEach(f => f.Enabled = true);
             string error = crash != null ? crash.Message : errorInProcess;
             if (error == null)
             {
