@@ -6,7 +6,8 @@ cd "$(dirname "$0")"
 
 dotnet build Sto_Move.slnx -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
 start_services || { echo "0 passed, 1 failed"; exit 1; }
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+packages="${NUGET_PACKAGES:-$(dotnet nuget locals global-packages -l | sed -n 's/^global-packages: //p')}"
+runner="${packages%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp)
 mono "$runner" tests/bin/Debug/net48/Sto_Move.Tests.dll -noshadow 2>&1 | tee "$out"
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$out" | tail -n 1)
