@@ -128,7 +128,6 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public object DisplayValue { get; set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);

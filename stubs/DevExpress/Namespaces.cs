@@ -19,8 +19,6 @@ namespace DevExpress.XtraTab
                 if (Page != null) Page.Text = value;
             }
         }
-
-        public bool PageVisible { get; set; } = true;
     }
 
     public class XtraTabPageCollection : CollectionBase
@@ -50,56 +48,28 @@ namespace DevExpress.XtraTab
         }
     }
 
-    public class TabPageChangedEventArgs : System.EventArgs
-    {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
-        {
-            PrevPage = prevPage;
-            Page = page;
-        }
-
-        public XtraTabPage PrevPage { get; }
-        public XtraTabPage Page { get; }
-    }
-
-    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
     /// <summary>A tab control whose pages are panels shown inside WinForms tab pages.</summary>
     public class XtraTabControl : Control, ISupportInitialize
     {
         private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
-        private XtraTabPage selected;
 
         public XtraTabControl()
         {
             TabPages = new XtraTabPageCollection(this);
             Controls.Add(tabs);
-            tabs.SelectedIndexChanged += (s, e) =>
-            {
-                var previous = selected;
-                selected = tabs.SelectedIndex < 0 ? null : TabPages[tabs.SelectedIndex];
-                if (previous != selected) SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, selected));
-            };
         }
-
-        public event TabPageChangedEventHandler SelectedPageChanged;
 
         public XtraTabPageCollection TabPages { get; }
 
         public XtraTabPage SelectedTabPage
         {
-            get { return selected; }
+            get { return tabs.SelectedIndex < 0 ? null : TabPages[tabs.SelectedIndex]; }
             set
             {
                 int index = TabPages.Cast<XtraTabPage>().ToList().IndexOf(value);
                 if (index >= 0) tabs.SelectedIndex = index;
             }
-        }
-
-        public int SelectedTabPageIndex
-        {
-            get { return tabs.SelectedIndex; }
-            set { tabs.SelectedIndex = value; }
         }
 
         internal void AddPage(XtraTabPage page)
@@ -109,7 +79,6 @@ namespace DevExpress.XtraTab
             page.Dock = DockStyle.Fill;
             tabPage.Controls.Add(page);
             tabs.TabPages.Add(tabPage);
-            if (selected == null) selected = page;
         }
 
         public void BeginInit()

@@ -132,8 +132,6 @@ namespace DevExpress.XtraBars
     {
         private bool isChecked;
 
-        public event ItemClickEventHandler CheckedChanged;
-
         public bool Checked
         {
             get { return isChecked; }
@@ -142,7 +140,6 @@ namespace DevExpress.XtraBars
                 if (isChecked == value) return;
                 isChecked = value;
                 Update();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
             }
         }
 

@@ -533,11 +533,6 @@ namespace DevExpress.XtraEditors
         }
 
         public event ProcessNewValueEventHandler ProcessNewValue;
-
-        protected void RaiseProcessNewValue(ProcessNewValueEventArgs e)
-        {
-            ProcessNewValue?.Invoke(this, e);
-        }
     }
 
     /// <summary>

@@ -199,7 +199,6 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowMerge { get; set; }
         public bool AllowMove { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; }
-        public bool ReadOnly { get; set; }
     }
 
     public class GridColumn : Component
@@ -303,8 +302,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn this[int index] => (GridColumn)List[index];
 
         public GridColumn this[string fieldName] => List.Cast<GridColumn>().FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
-
-        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
 
         public void Add(GridColumn column)
         {
@@ -432,11 +429,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridColumn FocusedColumn
         {
-            get
-            {
-                var c = Grid?.CurrentCell;
-                return c == null ? null : Columns.Cast<GridColumn>().FirstOrDefault(g => g.Name == Grid.Columns[c.ColumnIndex].Name && g.FieldName == Grid.Columns[c.ColumnIndex].DataPropertyName);
-            }
+            get { return Grid?.CurrentCell == null ? null : ColumnOf(Grid.CurrentCell.ColumnIndex); }
             set
             {
                 var dgvColumn = GridColumnOf(value);
@@ -510,7 +503,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 column.DataPropertyName = c.FieldName;
                 column.HeaderText = c.GetCaption();
                 column.Width = Math.Max(20, c.Width);
-                column.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || c.ColumnEdit?.ReadOnly == true;
+                column.ReadOnly = !c.OptionsColumn.AllowEdit || c.ColumnEdit?.ReadOnly == true;
                 column.Tag = c;
                 if (c.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(c.DisplayFormat.FormatString)) column.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
                 grid.Columns.Add(column);
@@ -589,10 +582,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return row == null || !row.Table.Columns.Contains(fieldName) ? null : row[fieldName];
         }
 
-        public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column.FieldName);
-
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             var row = GetDataRow(rowHandle);
@@ -601,16 +590,12 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value));
         }
 
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column.FieldName, value);
-
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             var value = GetRowCellValue(rowHandle, column.FieldName);
             if (column.ColumnEdit != null) return column.ColumnEdit.GetDisplayText(value);
             return column.DisplayFormat.Format(value);
         }
-
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName]);
 
         /// <summary>The handles of the rows that hold a selected cell, in order; the focused row when none is.</summary>
         public int[] GetSelectedRows()
@@ -635,11 +620,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (IsMain) Grid.Refresh();
         }
-
-        public void SelectAll()
-        {
-            if (IsMain) Grid.SelectAll();
-        }
     }
 }
 
@@ -663,8 +643,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return editable; }
             set { editable = value; view.ApplyOptions(); }
         }
-
-        public bool ReadOnly { get; set; }
     }
 
     public class GridOptionsSelection
@@ -700,15 +678,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowFooter { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
-        public bool ShowIndicator { get; set; } = true;
     }
 
     public class GridViewAppearances
     {
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
     }
 
     public class RowCellStyleEventArgs : EventArgs
@@ -814,7 +789,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
 
         public bool InRowCell { get; }
-        public bool InRow => RowHandle >= 0;
         public int RowHandle { get; }
         public GridColumn Column { get; }
     }

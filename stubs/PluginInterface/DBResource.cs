@@ -51,7 +51,7 @@ namespace PluginInterface
             var parameters = Params.ToArray();
             Params.Clear();
             if (ds.Tables.Contains(tableName)) ds.Tables.Remove(tableName);
-            if (connection.State != ConnectionState.Open) connection.Open();
+            Open(connection);
             using (var cmd = new SqlCommand(sqlOrProc, connection, transaction) { CommandType = type })
             {
                 cmd.Parameters.AddRange(parameters);
@@ -65,6 +65,19 @@ namespace PluginInterface
                 }
                 if (!ds.Tables.Contains(tableName)) ds.Tables.Add(tableName);
             }
+        }
+
+        /// <summary>Runs the text on the shared connection into the table; the lookup controls load their rows so.</summary>
+        internal void Query(DataTable table, string sql)
+        {
+            Open(conn);
+            using (var cmd = new SqlCommand(sql, conn))
+                new SqlDataAdapter(cmd).Fill(table);
+        }
+
+        private static void Open(SqlConnection connection)
+        {
+            if (connection.State != ConnectionState.Open) connection.Open();
         }
     }
 }

@@ -210,7 +210,6 @@ namespace PluginInterface
 
         public static void ShowPrint(GridControl grid, string title)
         {
-            var view = grid.MainView as GridView;
             var preview = new Form { Text = title, Width = 900, Height = 600 };
             preview.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, DataSource = grid.DataSource, Name = "preview" });
             preview.Show();

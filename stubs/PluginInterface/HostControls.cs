@@ -83,10 +83,7 @@ namespace PluginInterface
                 if (string.IsNullOrWhiteSpace(value)) return;
                 try
                 {
-                    var conn = FormPlugin.DBRes.conn;
-                    if (conn.State != ConnectionState.Open) conn.Open();
-                    using (var cmd = new SqlCommand(value, conn))
-                        new SqlDataAdapter(cmd).Fill(table);
+                    FormPlugin.DBRes.Query(table, value);
                 }
                 catch (SqlException e)
                 {
@@ -208,10 +205,7 @@ namespace PluginInterface
             var table = ds.Tables.Add("list");
             try
             {
-                var conn = FormPlugin.DBRes.conn;
-                if (conn.State != ConnectionState.Open) conn.Open();
-                using (var cmd = new SqlCommand(DB_Query, conn))
-                    new SqlDataAdapter(cmd).Fill(table);
+                FormPlugin.DBRes.Query(table, DB_Query);
             }
             catch (SqlException e)
             {
