@@ -263,7 +263,7 @@ public class PMainTests
         });
         var lines = File.ReadAllLines(Path.Combine(folder, r.bz(-382293676) + ".csv"));
         Directory.Delete(folder, true);
-        Assert.StartsWith("Дугаар,Огноо,Агуулах,Харилцагч", lines[0]);
+        Assert.Equal("Дугаар,Огноо,Агуулах,Харилцагч,Бүртгэсэн,ТХ дугаар,Дүн,Өртөг,Ашиг,Зарах дүн,Үндсэн үнэ", lines[0]);
         Assert.Equal(4, lines.Length);
         Assert.StartsWith("0002,", lines[2]);
         Assert.Contains("\"187,200.00\"", lines[2]);

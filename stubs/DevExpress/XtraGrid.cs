@@ -480,7 +480,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 Columns.Add(new GridColumn { Name = "col" + c.ColumnName, FieldName = c.ColumnName, Caption = c.Caption, Visible = true });
         }
 
-        protected virtual IEnumerable<GridColumn> DisplayedColumns()
+        /// <summary>The columns the view shows, in the order it shows them.</summary>
+        public virtual IEnumerable<GridColumn> DisplayedColumns()
         {
             return Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex);
         }
@@ -900,7 +901,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         protected override GridColumnCollection CreateColumnCollection() => new BandedGridColumnCollection(this);
 
-        protected override IEnumerable<GridColumn> DisplayedColumns()
+        public override IEnumerable<GridColumn> DisplayedColumns()
         {
             return base.DisplayedColumns().Where(c => !(c is BandedGridColumn b) || b.OwnerBand == null || b.OwnerBand.Visible)
                 .OrderBy(c => (c as BandedGridColumn)?.OwnerBand?.VisibleIndex ?? 0).ThenBy(c => c.VisibleIndex);

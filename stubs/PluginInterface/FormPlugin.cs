@@ -294,7 +294,7 @@ namespace PluginInterface
         public void ToExcel(string fileName, GridControl grid)
         {
             var view = (GridView)grid.MainView;
-            var columns = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+            var columns = view.DisplayedColumns().ToList();
             var sb = new StringBuilder();
             sb.AppendLine(string.Join(",", columns.Select(c => Csv(c.GetCaption()))));
             for (int handle = 0; handle < view.RowCount; handle++)
