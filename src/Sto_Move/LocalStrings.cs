@@ -22,7 +22,7 @@ namespace Sto_Move
     {
         public static string bz(int id)
         {
-            return id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return LocalStrings.cn(id);
         }
     }
 }

@@ -171,10 +171,9 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>The rows of the data source: a DataTable, a DataView or a DataSet's first table.</summary>
         public IEnumerable<DataRow> Rows()
         {
-            DataTable table = dataSource as DataTable ?? (dataSource as DataView)?.Table ?? (dataSource as DataSet)?.Tables.Cast<DataTable>().FirstOrDefault();
-            if (table == null) return Enumerable.Empty<DataRow>();
-            var view = dataSource as DataView;
-            return view != null ? view.Cast<DataRowView>().Select(v => v.Row) : table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted);
+            if (dataSource is DataView view) return view.Cast<DataRowView>().Select(v => v.Row);
+            DataTable table = DataSources.TableOf(dataSource);
+            return table == null ? Enumerable.Empty<DataRow>() : table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted);
         }
 
         public DataRow FindRow(object value)

@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.Utils and DevExpress.Data: appearance, format and summary types the plug-in sets.
 using System;
+using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
@@ -51,10 +53,18 @@ namespace DevExpress.Utils
             if (value == null || value is DBNull) return string.Empty;
             if (FormatType != FormatType.None && !string.IsNullOrEmpty(FormatString) && value is IFormattable f)
             {
-                string format = FormatString.Contains("{") ? null : FormatString;
-                return format == null ? string.Format(FormatString, value) : f.ToString(format, null);
+                return FormatString.Contains("{") ? string.Format(FormatString, value) : f.ToString(FormatString, null);
             }
             return Convert.ToString(value);
+        }
+    }
+
+    /// <summary>The table behind a data source: a DataTable, a DataView's table or a DataSet's first table.</summary>
+    internal static class DataSources
+    {
+        public static DataTable TableOf(object source)
+        {
+            return source as DataTable ?? (source as DataView)?.Table ?? (source as DataSet)?.Tables.Cast<DataTable>().FirstOrDefault();
         }
     }
 

@@ -136,13 +136,14 @@ namespace DevExpress.XtraGrid
                 string fieldName = string.IsNullOrEmpty(FieldName) ? Column?.FieldName : FieldName;
                 if (view == null || string.IsNullOrEmpty(fieldName)) return null;
                 var values = Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellValue(h, fieldName)).ToList();
+                var numbers = values.Where(v => v != null && !(v is DBNull)).Select(Convert.ToDecimal).DefaultIfEmpty().ToList();
                 switch (SummaryType)
                 {
                     case SummaryItemType.Count: return values.Count;
-                    case SummaryItemType.Sum: return values.Where(v => v != null && !(v is DBNull)).Sum(v => Convert.ToDecimal(v));
-                    case SummaryItemType.Min: return values.Where(v => v != null && !(v is DBNull)).Select(Convert.ToDecimal).DefaultIfEmpty().Min();
-                    case SummaryItemType.Max: return values.Where(v => v != null && !(v is DBNull)).Select(Convert.ToDecimal).DefaultIfEmpty().Max();
-                    case SummaryItemType.Average: return values.Where(v => v != null && !(v is DBNull)).Select(Convert.ToDecimal).DefaultIfEmpty().Average();
+                    case SummaryItemType.Sum: return numbers.Sum();
+                    case SummaryItemType.Min: return numbers.Min();
+                    case SummaryItemType.Max: return numbers.Max();
+                    case SummaryItemType.Average: return numbers.Average();
                     default: return null;
                 }
             }
@@ -465,11 +466,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (focusedRow != previous) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, focusedRow));
         }
 
-        private DataTable BoundTable()
-        {
-            object source = GridControl?.DataSource;
-            return source as DataTable ?? (source as DataView)?.Table ?? (source as DataSet)?.Tables.Cast<DataTable>().FirstOrDefault();
-        }
+        private DataTable BoundTable() => DataSources.TableOf(GridControl?.DataSource);
 
         /// <summary>With no columns designed, the view shows every column of its data.</summary>
         private void PopulateColumns()

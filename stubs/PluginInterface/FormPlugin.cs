@@ -290,7 +290,7 @@ namespace PluginInterface
             }
         }
 
-        /// <summary>Writes the rows the grid shows, with its visible columns' captions, to a CSV file in ExportFolder.</summary>
+        /// <summary>Writes the rows the grid shows, under the captions of the columns it shows, to a CSV file in ExportFolder.</summary>
         public void ToExcel(string fileName, GridControl grid)
         {
             var view = (GridView)grid.MainView;

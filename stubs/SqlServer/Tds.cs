@@ -253,7 +253,7 @@ internal sealed class Column
 {
     private enum Kind { Int, BigInt, Bit, Decimal, Float, DateTime, NVarChar, VarBinary }
 
-    private static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    internal static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     private readonly Kind kind;
     private int scale;
     private bool plp;
@@ -299,25 +299,26 @@ internal sealed class Column
         }
     }
 
+    /// <summary>A value of the row; a null of a fixed-length type is a zero length byte.</summary>
     public void Write(TdsWriter w, object v)
     {
+        if (v == null && kind != Kind.NVarChar && kind != Kind.VarBinary)
+        {
+            w.Byte(0);
+            return;
+        }
         switch (kind)
         {
             case Kind.Int:
-                if (v == null) { w.Byte(0); break; }
                 w.Byte(4); w.Int32(Convert.ToInt32(v)); break;
             case Kind.BigInt:
-                if (v == null) { w.Byte(0); break; }
                 w.Byte(8); w.Bytes(BitConverter.GetBytes((long)v)); break;
             case Kind.Bit:
-                if (v == null) { w.Byte(0); break; }
                 w.Byte(1); w.Byte((bool)v ? (byte)1 : (byte)0); break;
             case Kind.Float:
-                if (v == null) { w.Byte(0); break; }
                 w.Byte(8); w.Bytes(BitConverter.GetBytes(Convert.ToDouble(v))); break;
             case Kind.DateTime:
                 {
-                    if (v == null) { w.Byte(0); break; }
                     DateTime t = v is DateOnly d ? d.ToDateTime(TimeOnly.MinValue) : v is DateTimeOffset o ? o.DateTime : (DateTime)v;
                     var since = t - new DateTime(1900, 1, 1);
                     w.Byte(8);
@@ -327,7 +328,6 @@ internal sealed class Column
                 }
             case Kind.Decimal:
                 {
-                    if (v == null) { w.Byte(0); break; }
                     decimal m = (decimal)v;
                     int[] bits = decimal.GetBits(m);
                     int own = (bits[3] >> 16) & 0xFF;
