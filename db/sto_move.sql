@@ -31,7 +31,7 @@ CREATE TABLE dbo.AccAccMov_tbl (
 
 CREATE TABLE dbo.AccAccMov_line (
     id serial PRIMARY KEY,
-    full_id text NOT NULL REFERENCES dbo.AccAccMov_tbl(full_id),
+    full_id text NOT NULL REFERENCES dbo.AccAccMov_tbl(full_id) ON DELETE CASCADE,
     item_code text NOT NULL,
     th_itemname text NOT NULL,
     qty numeric(18, 2) NOT NULL,
@@ -48,7 +48,7 @@ CREATE TABLE dbo.AccAccMov_line (
 
 CREATE TABLE dbo.AccAccMov_accompany (
     id serial PRIMARY KEY,
-    full_id text NOT NULL REFERENCES dbo.AccAccMov_tbl(full_id),
+    full_id text NOT NULL REFERENCES dbo.AccAccMov_tbl(full_id) ON DELETE CASCADE,
     item_code text NOT NULL,
     item_name text NOT NULL,
     qty numeric(18, 2) NOT NULL

@@ -82,8 +82,8 @@ public class PMainTests
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
-            var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-            if (form == null || !ready(form)) return;
+            var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && ready(f));
+            if (form == null) return;
             timer.Stop();
             act(form);
         };
@@ -191,6 +191,17 @@ public class PMainTests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
             Pump(100);
             Assert.Equal("0001\tНомин ХХК\r\n0002\tГовь ХК", Clipboard.GetText());
+
+            int creator = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "created_user").Index;
+            grid.ClearSelection();
+            foreach (int row in new[] { 1, 2 })
+            {
+                grid[partner, row].Selected = true;
+                grid[creator, row].Selected = true;
+            }
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+            Pump(100);
+            Assert.Equal("Говь ХК\tАдмин\r\n\tАдмин", Clipboard.GetText());
         });
     }
 
@@ -292,16 +303,41 @@ public class PMainTests
     }
 
     [Fact]
-    public void DeleteRunsItsCheckAsWritten_WhichFindsEveryDocumentClosed()
+    public void DeleteRemovesAnOpenedDocument_AndRefusesOneClosedMeanwhile()
     {
         WithMain(main =>
         {
-            Refresh(main, DateTime.Today.AddDays(-60), DateTime.Today, false);
-            Focus(main, "MV-0002");
+            Action<string, bool> write = (sql, opened) =>
+            {
+                var command = new System.Data.SqlClient.SqlCommand(sql, main.Conn);
+                command.Parameters.Add("@full_id", SqlDbType.NVarChar, 200).Value = "MV-0009";
+                command.Parameters.Add("@opened", SqlDbType.Bit).Value = opened;
+                command.Parameters.Add("@cre_date", SqlDbType.DateTime).Value = DateTime.Today.AddDays(-100);
+                command.ExecuteNonQuery();
+            };
+            write("INSERT INTO dbo.AccAccMov_tbl (full_id, doc_num, cre_date, warehouse_id, CreatedUserID, is_opened) VALUES (@full_id, '0009', @cre_date, 1, 1, @opened)", true);
+            Refresh(main, DateTime.Today.AddDays(-101), DateTime.Today.AddDays(-99), false);
+            Focus(main, "MV-0009");
+            write("UPDATE dbo.AccAccMov_tbl SET is_opened = @opened WHERE full_id = @full_id", false);
             Get<BarButtonItem>(main, "pq").PerformClick();
             Assert.StartsWith("Хаагдсан баримт", Assert.Single(messages));
-            Refresh(main, DateTime.Today.AddDays(-60), DateTime.Today, false);
-            Assert.Contains("MV-0002", FullIds(Get<GridControl>(main, "qs")));
+
+            write("UPDATE dbo.AccAccMov_tbl SET is_opened = @opened WHERE full_id = @full_id", true);
+            WhenOpen<Form>(f => f.GetType().Name.Contains("MessageBox"), f => f.DialogResult = DialogResult.Yes);
+            Get<BarButtonItem>(main, "pq").PerformClick();
+            Assert.Single(messages);
+            Assert.Empty(FullIds(Get<GridControl>(main, "qs")));
+        });
+    }
+
+    [Fact]
+    public void WarehouseReportBeforeItsListIsLoaded_AsksForTheListFirst()
+    {
+        WithMain(main =>
+        {
+            WhenOpen<FChooseWarehouse>(f => true, f => f.DialogResult = DialogResult.OK);
+            Get<BarButtonItem>(main, "barButtonItem21").PerformClick();
+            Assert.Equal(r.bz(-382293926), Assert.Single(messages));
         });
     }
 }

@@ -306,12 +306,13 @@ namespace Sto_Move
 
         void Load_download()
         {
-            // Names are ';'-separated; an empty string or a trailing ';' still yields an empty
-            // name.
+            // Names are ';'-separated; the empty name that an empty string or a trailing ';'
+            // yields is skipped.
             string[] _mail_attachNames = _ai_invoice_img_name.Split(';');
             foreach (string _name in _mail_attachNames)
             {
                 string _attachName = _name.Trim();
+                if (_attachName == string.Empty) continue;
                 // Any token or download failure returns at once, keeping the images already added.
                 if (!IsTokenValid(orion_token))
                 {

@@ -50,7 +50,7 @@ namespace Sto_Move
         /// </summary>
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            SqlCommand cmd = new SqlCommand("truncate from dbo.fai_MyPath"
+            SqlCommand cmd = new SqlCommand("truncate table dbo.fai_MyPath"
                 , Conn);
             try
             {

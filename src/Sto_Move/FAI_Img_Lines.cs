@@ -146,7 +146,7 @@ namespace Sto_Move
                 riceGroupIn.DataSource = null;
                 riceGroupFull.DataSource = null;
             }
-            SqlDataAdapter da = new SqlDataAdapter("select group_num \"Эхний код\", master_barcode \"Масс\", Property_77 \"Дэд код\", \"Property_79\" \"Үлдэгдэл\", Property_78 \"Өртөг\"  from Masters_master_product where master_barcode in (select b.master_barcode from WAREHOUSE_PRODUCT_REMAIN_COUNT a inner join masters_master_product b on a.PRODUCT_ID=b.master_id where a.WAREHOUSE_ID=@i and a.COUNT>0)", Conn);
+            SqlDataAdapter da = new SqlDataAdapter("select group_num, master_barcode mass, Property_77 Property_77_line, Property_79 remain_qty, Property_78 Property_81  from Masters_master_product where master_barcode in (select b.master_barcode from WAREHOUSE_PRODUCT_REMAIN_COUNT a inner join masters_master_product b on a.PRODUCT_ID=b.master_id where a.WAREHOUSE_ID=@i and a.COUNT>0)", Conn);
             da.SelectCommand.Parameters.Add("@i", SqlDbType.Int).Value = to_warehouse_id;
             DataSet ds = new DataSet();
             try
@@ -165,8 +165,10 @@ namespace Sto_Move
             da.Dispose();
             try
             {
+                // The one result set serves both lookups.
                 ds.Tables[0].TableName = tblRiceGroup;
-                ds.Tables[1].TableName = tblRiceGroupFull;
+                ds.Tables.Add(tblRiceGroupFull);
+                ds.Tables[1].Merge(ds.Tables[0]);
                 // A DataSet rejects a second table with the same name, so the old table is removed
                 // first. Copy is needed because a table can belong to only one DataSet.
                 if (dsLookup.Tables.IndexOf(tblRiceGroup) >= 0) dsLookup.Tables.Remove(tblRiceGroup);
@@ -179,7 +181,6 @@ namespace Sto_Move
                 ds.Tables.Clear();
                 ds.Dispose();
                 SetOrShowErrMsg("Санал болгож байгаа Серийн код болон холбоос мэдээг дахин шинэчлэж татах боломжгүй ўр атсанда бсанал Հսяả " + exc.Message + " Аиймэрсайх үнэтэй барааны хуваалтыг хуваарьт үр дүнд нь засварлана уу");
-                return;
             }
             if (!keepBinding)
             {
@@ -242,6 +243,8 @@ namespace Sto_Move
             if (!isChanging) return;
             GridView view = sender as GridView;
             decimal qty, cost, total, price;
+            // A cleared cell has nothing to look up or recompute.
+            if (NULL.Contains(e.Value)) return;
             if (e.Column.FieldName == "group_num")
             {
                 // Single quotes are doubled because the code is placed inside a DataTable.Select

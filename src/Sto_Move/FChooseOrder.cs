@@ -157,16 +157,17 @@ namespace Sto_Move
             {
                 int nRowHandle = view.GetSelectedRows()[nRow];
                 string LineBuffer = string.Empty;
+                GridColumn[] gridColumns = view.GetSelectedCells(nRowHandle);
 
-                foreach (GridColumn gridColumn in view.GetSelectedCells(nRowHandle))
+                foreach (GridColumn gridColumn in gridColumns)
                 {
-                    LineBuffer = LineBuffer + ((LineBuffer != string.Empty) ?
+                    LineBuffer = LineBuffer + ((gridColumn != gridColumns[0]) ?
                                 ClipboardProperty : string.Empty)
                                         + view.GetRowCellDisplayText(nRowHandle, gridColumn);
                 }
 
                 resultClipboard = resultClipboard +
-                                    ((resultClipboard != string.Empty) ?
+                                    ((nRow > 0) ?
                                         Str : string.Empty) + LineBuffer;
             }
             return resultClipboard;

@@ -29,6 +29,8 @@ namespace Sto_Move
 
         private bool hasErrors;
 
+        private System.Data.SqlClient.SqlTransaction transaction;
+
         private IContainer components;
 
         private ProgressBar progressBar;
@@ -91,17 +93,18 @@ namespace Sto_Move
             this.btnImport.Enabled = base.isEditable;
         }
 
-        private void FReadExcel_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
+        private void FReadExcel_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             this.isClosing = true;
-            // Closing while an import is running only raises cancelRequested. The worker checks
-            // that flag between database steps, rolls back the row in progress and stops. Rows
-            // committed before that stay committed.
+            // Closing while an import is running is held off and only raises cancelRequested. The
+            // worker checks that flag between database steps, rolls back the row in progress and
+            // stops. Rows committed before that stay committed.
             if (this.DialogResult != System.Windows.Forms.DialogResult.OK && this.backgroundWorker.IsBusy)
             {
                 this.cancelRequested = true;
                 // Resetting DialogResult here stops a cancelled close from reporting a result.
                 // RunWorkerCompleted sets the final result once the worker has stopped.
+                e.Cancel = true;
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
             }
         }
@@ -128,6 +131,8 @@ namespace Sto_Move
             System.Data.OleDb.OleDbConnection connection = new System.Data.OleDb.OleDbConnection(r.bz(-382227954) + this.fileName + r.bz(-382227901));
             System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(r.bz(-382229062) + this.sheetName + r.bz(-382229108), connection);
             System.Data.OleDb.OleDbDataAdapter adapter = new System.Data.OleDb.OleDbDataAdapter(command);
+            // A sheet read again replaces the one read before.
+            if (this.dataSet.Tables.IndexOf(r.bz(-382229094)) >= 0) this.dataSet.Tables.Remove(r.bz(-382229094));
             try
             {
                 connection.Open();
@@ -153,9 +158,12 @@ namespace Sto_Move
 
         private void btnImport_Click(object sender, System.EventArgs e)
         {
-            // Rows of the bound table are written from the worker thread while the grid shows
-            // them. Without this switch, DevExpress would raise its cross-thread detection error.
+            // Nothing is imported before a sheet has been read.
+            if (this.dataSet.Tables.IndexOf(r.bz(-382229094)) < 0) return;
+            // The worker thread writes each row's status into the table, so the grid is unbound
+            // from it until RunWorkerCompleted binds it again.
             DevExpress.Data.CurrencyDataController.DisableThreadingProblemsDetection = true;
+            this.gridControl.DataSource = null;
             this.hasErrors = false;
             this.progressBar.Value = 0;
             // The bar advances one step per sheet row, including rows that are skipped or fail.
@@ -177,7 +185,6 @@ namespace Sto_Move
         private void ImportRows()
         {
             System.Data.SqlClient.SqlCommand command;
-            System.Data.SqlClient.SqlTransaction transaction;
             string itemCode;
             int itemId = -1;
             int groupId = -1;
@@ -228,7 +235,7 @@ namespace Sto_Move
                 itemCode = string.Empty;
                 cost = default(decimal);
                 // The step is taken before validation, so rows that fail still advance the bar.
-                this.progressBar.PerformStep();
+                this.Invoke(new System.Windows.Forms.MethodInvoker(this.progressBar.PerformStep));
                 if (this.cancelRequested)
                 {
                     return;
@@ -781,8 +788,9 @@ namespace Sto_Move
                                 catch (System.Data.SqlClient.SqlException ex)
                                 {
                                     transaction.Rollback();
-                                    FormPlugin.SetOrShowErrMsg(r.bz(-382235517) + itemCode + r.bz(-382235412) + row[2].ToString().Trim() + r.bz(-382235447) + ex.Message);
-                                    return;
+                                    this.hasErrors = true;
+                                    row[this.dataSet.Tables[r.bz(-382229094)].Columns.Count - 1] = (object)(r.bz(-382235517) + itemCode + r.bz(-382235412) + row[2].ToString().Trim() + r.bz(-382235447) + ex.Message);
+                                    continue;
                                 }
                                 transaction.Commit();
                                 // The flag is only set after a commit. RunWorkerCompleted relies
@@ -819,6 +827,15 @@ namespace Sto_Move
             this.btnRead.Enabled = true;
             this.btnImport.Enabled = true;
             this.gridControl.Enabled = true;
+            this.gridControl.DataSource = this.dataSet.Tables[r.bz(-382229094)];
+            // A failure outside the database steps ends the run: the row in progress is rolled
+            // back and the import counts as having errors.
+            if (e.Error != null)
+            {
+                if (this.transaction != null && this.transaction.Connection != null) this.transaction.Rollback();
+                this.hasErrors = true;
+                FormPlugin.SetOrShowErrMsg(e.Error.Message);
+            }
             if (this.IsDBChanged)
             {
                 if (this.hasErrors)
@@ -1023,7 +1040,7 @@ namespace Sto_Move
             base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject(r.bz(-382236574));
             base.Name = r.bz(-382236557);
             this.Text = r.bz(-382236608);
-            base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FReadExcel_FormClosed);
+            base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FReadExcel_FormClosing);
             base.Load += new System.EventHandler(this.FReadExcel_Load);
             ((System.ComponentModel.ISupportInitialize)this.gridControl).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.gridView).EndInit();

@@ -106,7 +106,11 @@ namespace Sto_Move
 			{
 				transaction.Commit();
 			}
-			catch { };
+			catch (Exception ex)
+			{
+				SetOrShowErrMsg(ex.Message);
+				return;
+			}
 			IsDBChanged = true;
 		}
 

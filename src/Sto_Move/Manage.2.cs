@@ -15,9 +15,14 @@ namespace Sto_Move
 
         private void SaveAndCommit()
         {
+            // Everything from here to the commit runs in one transaction on Conn. Any failing step
+            // rolls it back and returns.
+            SqlTransaction obj_Transaction = StartTransactionWithConnCheck(Conn, true, true);
+
             if (DefaultSettings.is_OF_DB)
             {
                 DBQuery = new SqlCommand(String.Empty, Conn);
+                DBQuery.Transaction = obj_Transaction;
                 DBQuery.CommandText = "update dbo.[Stock_Move] " +
                                       "set [IsConfirmed] = 1 " +
                                       "where [Full_ID] = @Full_ID ";
@@ -28,6 +33,8 @@ namespace Sto_Move
                 }
                 catch (SqlException q)
                 {
+                    try { obj_Transaction.Rollback(); }
+                    catch { }
                     DBQuery.Parameters.Clear(); DBQuery.Dispose();
                     SetOrShowErrMsg("Грешка при записване промените в документа: " + q.Message);
                     return;
@@ -35,10 +42,6 @@ namespace Sto_Move
                 DBQuery.Parameters.Clear();
                 DBQuery.Dispose();
             }
-
-            // Everything from here to the commit runs in one transaction on Conn. Any failing step
-            // rolls it back and returns.
-            SqlTransaction obj_Transaction = StartTransactionWithConnCheck(Conn, true, true);
 
             SetProcessMsg("Обновяване на документа ...");
 
@@ -113,7 +116,11 @@ namespace Sto_Move
             {
                 obj_Transaction.Commit();
             }
-            catch { }
+            catch (Exception q)
+            {
+                SetOrShowErrMsg("Грешка при записване промените в документа: " + q.Message);
+                return;
+            }
 
             IsDBChanged = true;
 
@@ -399,7 +406,7 @@ namespace Sto_Move
 
                 saveDBQuery.Parameters.Add("@ID", SqlDbType.Int).Value = dr["ID"];
                 saveDBQuery.Parameters.Add("@pr_doc", SqlDbType.Decimal).Value = dr["AccPriceUnitDoc_Calc"];
-                saveDBQuery.Parameters.Add("@SORT_ORDER", SqlDbType.Decimal).Value = dr["AccPriceUnit_AddPriceDoc_Calc"];
+                saveDBQuery.Parameters.Add("@pr", SqlDbType.Decimal).Value = dr["AccPriceUnit_AddPriceDoc_Calc"];
                 saveDBQuery.Parameters.Add("@RETAIL_SALE", SqlDbType.Decimal).Value = dr["AccPriceUnit_ComparePriceDoc_Calc"];
 
                 saveDBQuery.Parameters.Add("@UserID", SqlDbType.Int).Value = UserID;
@@ -1046,7 +1053,7 @@ namespace Sto_Move
                 // SaveLines later rounds it to 9.17.
                 dr["AccPriceUnit_AddPriceDoc_Calc"] = decAddPriceDoc;
                 dr["AccPriceUnit_ComparePriceDoc_Calc"] = AccPriceDoc;
-                dr["TotalSumVAT_Calc"] = qty * AccPriceDoc;
+                dr["TotalSumVAT_Calc"] = qty * AccTotalSumVAT;
                 dr["AccPriceUnitDoc_Calc"] = decAccPriceUnitDoc_Calc;
 
                 dr["AddSaleAmount"] = decAddPriceDoc * qty;

@@ -36,8 +36,7 @@ namespace Sto_Move
                 this.jl._moduleName = r.bz(-382221301);
                 this.jl._sSQL = r.bz(-382221287) + this.bteToWH._choosed_id.ToString() + r.bz(-382220380);
                 this.jl._sViewValue = r.bz(-382223895);
-                // This handler subscribes again on every warehouse change, so kj gains one more
-                // subscription each time.
+                this.jl._topmost -= new PluginInterface._btnEdit.topmost(this.kj);
                 this.jl._topmost += new PluginInterface._btnEdit.topmost(this.kj);
                 DataRow[] rowArray = this.jl.ds.Tables[0].Select(r.bz(-382221947));
                 // Takes the first matching row as the default choice; with no match the previous
@@ -47,6 +46,7 @@ namespace Sto_Move
                 this.jj._moduleName = r.bz(-382221301);
                 this.jj._sSQL = r.bz(-382221922) + this.bteToWH._choosed_id.ToString() + r.bz(-382222020);
                 this.jj._sViewValue = r.bz(-382223895);
+                this.jj._topmost -= new PluginInterface._btnEdit.topmost(this.kj);
                 this.jj._topmost += new PluginInterface._btnEdit.topmost(this.kj);
                 DataRow[] rowArray2 = this.jj.ds.Tables[0].Select(r.bz(-382221947));
                 if (rowArray2.Length != 0) { this.jj._choosed_id = Convert.ToInt32(rowArray2[0][r.bz(-382222887)]); }

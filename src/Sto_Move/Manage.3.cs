@@ -44,6 +44,7 @@ namespace Sto_Move
                 BteSaleOrder._moduleName = "F_WAREHOUSE";
                 BteSaleOrder._sSQL = "select * from F_WAREHOUSE where ID=" + ToWarehouseEdit._choosed_id.ToString() + " and F_WAREHOUSE.g_id>0";
                 BteSaleOrder._sViewValue = "ERP5ABCD";
+                BteSaleOrder._topmost -= new PluginInterface._btnEdit.topmost(ClearTopMost);
                 BteSaleOrder._topmost += new PluginInterface._btnEdit.topmost(ClearTopMost);
                 DataRow[] dr = BteSaleOrder.ds.Tables[0].Select("");
                 if (dr.Length != 0)
@@ -54,6 +55,7 @@ namespace Sto_Move
                 BteContract._moduleName = "F_WAREHOUSE";
                 BteContract._sSQL = "select * from F_WAREHOUSE where ID=" + ToWarehouseEdit._choosed_id.ToString() + " and F_WAREHOUSE.g_id>0";
                 BteContract._sViewValue = "ERP5ABCD";
+                BteContract._topmost -= new PluginInterface._btnEdit.topmost(ClearTopMost);
                 BteContract._topmost += new PluginInterface._btnEdit.topmost(ClearTopMost);
                 DataRow[] drr = BteContract.ds.Tables[0].Select("");
                 if (drr.Length != 0)

@@ -659,7 +659,7 @@ namespace Sto_Move
             this.colWHFrom.FieldName = "wh_code_from";
             this.colWHFrom.Name = "colWHFrom";
             this.colWHFrom.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "wh_code_from", "n2")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "wh_code_from", "{0:n2}")});
             this.colWHFrom.Visible = true;
             // 
             // GCWH2TO
@@ -901,7 +901,7 @@ namespace Sto_Move
             this.GCSHELF.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.GCSHELF.Caption = "Полка";
             this.GCSHELF.DisplayFormat.FormatString = "n2";
-            this.GCSHELF.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.GCSHELF.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.GCSHELF.FieldName = "SHELF";
             this.GCSHELF.Name = "GCSHELF";
             this.GCSHELF.Visible = true;
@@ -1142,7 +1142,7 @@ namespace Sto_Move
             this.deDate.Properties.EditFormat.FormatString = "dd.MM.yyyy";
             this.deDate.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.deDate.Properties.Mask.EditMask = "dd\\.MM\\.yyyy";
-            this.deDate.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.deDate.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             this.deDate.Size = new System.Drawing.Size(131, 20);
             this.deDate.TabIndex = 1;
             // 
@@ -1447,12 +1447,12 @@ namespace Sto_Move
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this.deDateEndAU.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
-            this.deDateEndAU.Properties.DisplayFormat.FormatString = "f2";
+            this.deDateEndAU.Properties.DisplayFormat.FormatString = "dd.MM.yyyy";
             this.deDateEndAU.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.deDateEndAU.Properties.EditFormat.FormatString = "f2";
+            this.deDateEndAU.Properties.EditFormat.FormatString = "dd.MM.yyyy";
             this.deDateEndAU.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.deDateEndAU.Properties.Mask.EditMask = "f2";
-            this.deDateEndAU.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.deDateEndAU.Properties.Mask.EditMask = "dd.MM.yyyy";
+            this.deDateEndAU.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             this.deDateEndAU.Size = new System.Drawing.Size(101, 20);
             this.deDateEndAU.TabIndex = 182;
             this.deDateEndAU.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.deDateEndAU_ButtonClick);

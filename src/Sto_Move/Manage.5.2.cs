@@ -222,8 +222,10 @@ update s_sto_movcontr_mtrl set approved=0 where s_stal_id=780737390000;";
 		{
 			transaction.Commit();
 		}
-		catch (Exception)
+		catch (Exception ex)
 		{
+			SetOrShowErrMsg("Πρόβλημα στην ενημέρωση της βάσης. Μήνυμα λάθους: " + ex.Message);
+			return;
 		}
 		
 		IsDBChanged = true;
@@ -304,7 +306,7 @@ else
 			// null n1 is written as 0.
 			cmd.CommandText = @"update dd set dd.AGORAMPA_STOREID=isnull(l.n1,0) from DIKAIOUXOI dd
 inner join DIMNYPDK2 dk2 on dk2.ID=dd.ID
-inner join l_p_staticvalues l on l.product_full_id=@p_full and l.trs_reason=15";
+inner join l_p_staticvalues l on l.product_id=dd.ID and l.product_full_id=@p_full and l.trs_reason=15";
 			cmd.Parameters.Add("@p_full", SqlDbType.NVarChar, 50).Value = full_id;
 			cmd.Parameters.Add("@usercode_p", SqlDbType.Int).Value = UserID;
 			try
@@ -337,8 +339,10 @@ inner join l_p_staticvalues l on l.product_full_id=@p_full and l.trs_reason=15";
 		{
 			transaction.Commit();
 		}
-		catch
+		catch (Exception ex)
 		{
+			SetOrShowErrMsg("Πρόβλημα στην ενημέρωση της βάσης. Μήνυμα λάθους: " + ex.Message);
+			return;
 		}
 
 		IsDBChanged = true;

@@ -187,7 +187,11 @@ namespace Sto_Move
             {
                 transKeeper.Commit();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                SetOrShowErrMsg(ex.Message);
+                return;
+            }
             IsDBChanged = true;
         }
 
@@ -277,7 +281,11 @@ namespace Sto_Move
             {
                 transKeeper.Commit();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                SetOrShowErrMsg(ex.Message);
+                return;
+            }
             IsDBChanged = true;
         }
     }

@@ -261,17 +261,17 @@ namespace Sto_Move
             {
                 SelectedRow = e.GetSelectedRows()[rowHandle];
                 cell = string.Empty;
-                foreach (GridColumn col in e.GetSelectedCells(SelectedRow))
+                GridColumn[] cols = e.GetSelectedCells(SelectedRow);
+                foreach (GridColumn col in cols)
                 {
-                    // The cell separator is added only after text has already been collected. A
-                    // row whose first selected cells display as empty text therefore gets no
-                    // separator before the next cell.
-                    cell += (cell != string.Empty ? cellsBound : string.Empty) + e.GetRowCellDisplayText(SelectedRow, col);
+                    // The cell separator goes before every cell but the first, even after cells
+                    // that display as empty text.
+                    cell += (col != cols[0] ? cellsBound : string.Empty) + e.GetRowCellDisplayText(SelectedRow, col);
                 }
                 // Rows are joined with the row separator, with none before the first row or after
                 // the last. Three selected rows of two cells each give a, b / c, d / e, f joined
                 // as one string.
-                row += (row != string.Empty ? rowsBound : string.Empty) + cell;
+                row += (rowHandle > 0 ? rowsBound : string.Empty) + cell;
             }
             return row;
         }

@@ -250,11 +250,12 @@ namespace Sto_Move
             {
                 int rowHandle = view.GetSelectedRows()[i];
                 string rowText = string.Empty;
-                foreach (GridColumn column in view.GetSelectedCells(rowHandle))
+                GridColumn[] columns = view.GetSelectedCells(rowHandle);
+                foreach (GridColumn column in columns)
                 {
-                    rowText = rowText + (rowText != string.Empty ? cellSeparator : string.Empty) + view.GetRowCellDisplayText(rowHandle, column);
+                    rowText = rowText + (column != columns[0] ? cellSeparator : string.Empty) + view.GetRowCellDisplayText(rowHandle, column);
                 }
-                result = result + (result != string.Empty ? rowSeparator : string.Empty) + rowText;
+                result = result + (i > 0 ? rowSeparator : string.Empty) + rowText;
             }
             return result;
         }

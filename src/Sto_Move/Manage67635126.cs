@@ -188,8 +188,10 @@ namespace Sto_Move
 						catch (SqlException ex2)
 						{
 							FormPlugin.SetOrShowErrMsg(LocalStrings.cn(-1795578615) + ex2.Message);
-							// A failing line insert returns from the whole initializer.
-							// ConfigureColumns and the final isLoading = false below do not run.
+							// A failing line insert returns from the whole initializer, so
+							// ConfigureColumns below does not run.
+							sqlCommand.Dispose();
+							isLoading = false;
 							return;
 						}
 					}

@@ -531,7 +531,7 @@ namespace Sto_Move
          this.deDateEnd.Properties.EditFormat.FormatString = "yyyy-MM-dd";
          this.deDateEnd.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
          this.deDateEnd.Properties.Mask.EditMask = "yyyy-MM-dd";
-         this.deDateEnd.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+         this.deDateEnd.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
          this.deDateEnd.Size = new System.Drawing.Size(116, 20);
          this.deDateEnd.TabIndex = 4;
          this.deDateEnd.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.deDateEnd_ButtonClick);

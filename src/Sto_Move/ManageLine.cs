@@ -401,7 +401,7 @@ SELECT TOP 31 id, code, [name], inv_unit_name, price, price_with_vat, invp.barco
             {
                DBRes.AddParam(new SqlParameter("@exact", System.Data.SqlDbType.NVarChar, 200)).Value = lstProductName.ChosenValue.ToString();
 
-               DBRes.Fill(ds, @"SELECT * FROM invProducts_view WHERE id = @exact", "invProductsTB_2");
+               DBRes.Fill(ds, @"SELECT * FROM invProducts_view WHERE id = @exact AND has_date_tracking = 1", "invProductsTB_2");
                if (ds.Tables["invProductsTB_2"].Rows.Count > 0)
                {
                   _errors += "Дуусах огноотой бараа шилжилтийн үед дуусах огноо заавал оруулна.\n";
@@ -489,9 +489,12 @@ SELECT TOP 31 id, code, [name], inv_unit_name, price, price_with_vat, invp.barco
             insertCommand.Parameters.Add("@vat_percent", System.Data.SqlDbType.Decimal).Value = PluginInterface.FormPlugin.DefaultSettings.vat_percent;
             #endregion
 
+            // The new id becomes i_ID only after the commit, so a rolled-back line is saved as new
+            // again.
+            int newLineId;
             try
             {
-               i_ID = Convert.ToInt32(insertCommand.ExecuteScalar());
+               newLineId = Convert.ToInt32(insertCommand.ExecuteScalar());
             }
             catch (SqlException insertIM)
             {
@@ -569,6 +572,7 @@ SELECT TOP 31 id, code, [name], inv_unit_name, price, price_with_vat, invp.barco
             // The commit happens only after the line, the document update, the price and the
             // barcodes have all succeeded inside the one transaction.
             sTransaction.Commit();
+            i_ID = newLineId;
 
             IsDBChanged = true;
 
@@ -1151,7 +1155,7 @@ SELECT TOP 31 id, code, [name], inv_unit_name, price, price_with_vat, invp.barco
          tbPrice.Value = 0;
          lueCategory._choosed_id = -1;
          lueWarehouse.EditValue = null;
-         tbPrevPrice.Value = 1;
+         tbPrevPrice.Value = 0;
          tbBarcode.Text = string.Empty;
          lueSerial.Text = string.Empty;
          deDateEnd.EditValue = null;
@@ -1617,12 +1621,15 @@ SELECT TOP 31 id, code, [name], inv_unit_name, price, price_with_vat, invp.barco
             confirmCommand.Dispose();
          }
 
-         // A failed commit is ignored and IsDBChanged is still set.
          try
          {
             trans.Commit();
          }
-         catch { }
+         catch (Exception x)
+         {
+            SetOrShowErrMsg(LocalStrings.cn(-1795635978) + x.Message);
+            return;
+         }
 
          IsDBChanged = true;
       }

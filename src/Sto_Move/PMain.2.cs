@@ -277,6 +277,12 @@ namespace Sto_Move
 
 		private void PrintWarehouseReport_ItemClick(object sender, ItemClickEventArgs e)
 		{
+			// Like the summaries, the report needs its list loaded first.
+			if (ds.Tables.IndexOf(oy) < 0)
+			{
+				SetOrShowErrMsg(r.bz(-382293926));
+				return;
+			}
 			FChooseWarehouse chooseForm = new FChooseWarehouse();
 			chooseForm.Conn = Conn;
 			if (chooseForm.ShowDialog() == DialogResult.OK)

@@ -2486,7 +2486,7 @@ namespace Sto_Move
             this.repositoryItemDateEdit1.DisplayFormat.FormatString = "yyyy/MM/dd";
             this.repositoryItemDateEdit1.EditFormat.FormatType = FormatType.DateTime;
             this.repositoryItemDateEdit1.EditFormat.FormatString = "yyyy/MM/dd";
-            repositoryItemDateEdit1.Mask.MaskType = MaskType.RegEx;
+            repositoryItemDateEdit1.Mask.MaskType = MaskType.DateTime;
             repositoryItemDateEdit1.Mask.EditMask = "yyyy/MM/dd";
 
             //Date型の指定
@@ -2494,7 +2494,7 @@ namespace Sto_Move
             this.repositoryItemDateEdit2.DisplayFormat.FormatString = "yyyy/MM/dd";
             this.repositoryItemDateEdit2.EditFormat.FormatType = FormatType.DateTime;
             this.repositoryItemDateEdit2.EditFormat.FormatString = "yyyy/MM/dd";
-            repositoryItemDateEdit2.Mask.MaskType = MaskType.RegEx;
+            repositoryItemDateEdit2.Mask.MaskType = MaskType.DateTime;
             repositoryItemDateEdit2.Mask.EditMask = "yyyy/MM/dd";
 
             //Date型の指定
@@ -2502,7 +2502,7 @@ namespace Sto_Move
             this.repositoryItemDateEdit3.DisplayFormat.FormatString = "yyyy/MM/dd";
             this.repositoryItemDateEdit3.EditFormat.FormatType = FormatType.DateTime;
             this.repositoryItemDateEdit3.EditFormat.FormatString = "yyyy/MM/dd";
-            repositoryItemDateEdit3.Mask.MaskType = MaskType.RegEx;
+            repositoryItemDateEdit3.Mask.MaskType = MaskType.DateTime;
             repositoryItemDateEdit3.Mask.EditMask = "yyyy/MM/dd";
 
             //Date型の指定
@@ -2510,7 +2510,7 @@ namespace Sto_Move
             this.repositoryItemDateEdit4.DisplayFormat.FormatString = "yyyy/MM/dd";
             this.repositoryItemDateEdit4.EditFormat.FormatType = FormatType.DateTime;
             this.repositoryItemDateEdit4.EditFormat.FormatString = "yyyy/MM/dd";
-            repositoryItemDateEdit4.Mask.MaskType = MaskType.RegEx;
+            repositoryItemDateEdit4.Mask.MaskType = MaskType.DateTime;
             repositoryItemDateEdit4.Mask.EditMask = "yyyy/MM/dd";
 
             

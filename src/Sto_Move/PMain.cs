@@ -107,14 +107,15 @@ namespace Sto_Move
             {
                 int selRow = view.GetSelectedRows()[ki];
                 string sRow = string.Empty;
+                DevExpress.XtraGrid.Columns.GridColumn[] cols = view.GetSelectedCells(selRow);
 
                 //очих баганууд
-                foreach (DevExpress.XtraGrid.Columns.GridColumn col in view.GetSelectedCells(selRow))
+                foreach (DevExpress.XtraGrid.Columns.GridColumn col in cols)
                 {
-                    sRow += (sRow != string.Empty ? sepCol : string.Empty) + view.GetRowCellDisplayText(selRow, col);
+                    sRow += (col != cols[0] ? sepCol : string.Empty) + view.GetRowCellDisplayText(selRow, col);
                 }
 
-                result += (result != string.Empty ? sepRow : string.Empty) + sRow;
+                result += (ki > 0 ? sepRow : string.Empty) + sRow;
             }
 
             return result;
@@ -644,7 +645,7 @@ namespace Sto_Move
             }
 
             DBRes.AddParam(new SqlParameter("@full_id", SqlDbType.NVarChar, 200)).Value = full_id;
-            DBRes.Fill(ds, "SELECT true as is_opened FROM dbo.AccAccMov_tbl AS AccAccMov WHERE(AccAccMov.full_id = @full_id)", "balanceclose_startdate", CommandType.Text);
+            DBRes.Fill(ds, "SELECT AccAccMov.is_opened FROM dbo.AccAccMov_tbl AS AccAccMov WHERE(AccAccMov.full_id = @full_id AND (AccAccMov.is_opened IS NULL OR AccAccMov.is_opened = 'false'))", "balanceclose_startdate", CommandType.Text);
             if (ds.Tables["balanceclose_startdate"].Rows.Count > 0)
             {
                 SetOrShowErrMsg("Хаагдсан баримт учир засах боломжгүй.\r\nХаасан талбарыг засаж тайлбарыг оруулснаар засах боломжтой");
@@ -657,7 +658,7 @@ namespace Sto_Move
                 return;
             }
 
-            SqlCommand com = new SqlCommand("SELECT AccAccMov.CreatedUserID, CusUsers.cUsers_name FROM dbo.AccAccMov_tbl AS AccAccMov INNER JOIN dbo.CusUsers_tbl AS CusUsers ON dbo.AccAccMov.CreatedUserID = CusUsers.cUsers_id WHERE(AccAccMov.full_id = @full_id)", Conn);
+            SqlCommand com = new SqlCommand("DELETE FROM dbo.AccAccMov_tbl WHERE(full_id = @full_id)", Conn);
             com.Parameters.AddWithValue("@user_id", UserID);
             com.Parameters.Add("@full_id", SqlDbType.NVarChar, 200).Value = full_id;
             try
@@ -666,6 +667,7 @@ namespace Sto_Move
             }
             catch(SqlException E)
             {
+                com.Dispose();
                 SetOrShowErrMsg("ALter procedure: ДАТАБААЗ дээр анализ хийлгэх\r\n" + E.Message);
                 return;
             }
