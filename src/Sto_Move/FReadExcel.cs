@@ -817,8 +817,9 @@ namespace Sto_Move
 
         /// <summary>
         /// Runs on the UI thread. When rows were saved and some failed, the window stays open with
-        /// the grid filtered to the failures. When everything succeeded, it closes with OK. When
-        /// nothing was saved, it only closes if a close was requested during the run.
+        /// the grid filtered to the failures, unless a close was requested during the run. When
+        /// everything succeeded, it closes with OK. When nothing was saved, it only closes if a
+        /// close was requested during the run.
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
@@ -844,6 +845,8 @@ namespace Sto_Move
                     this.gridView.ActiveFilterString = r.bz(-382234654);
                     this.gridView.FocusedColumn = this.gridView.Columns[this.gridView.Columns.Count - 1];
                     this.progressBar.Value = 0;
+                    // A close held off during the run goes ahead now.
+                    if (this.isClosing) this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
                     return;
                 }
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
