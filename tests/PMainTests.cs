@@ -180,28 +180,21 @@ public class PMainTests
         {
             Refresh(main, DateTime.Today.AddDays(-60), DateTime.Today, false);
             var grid = Get<GridControl>(main, "qs").Grid;
-            int number = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "doc_num").Index;
-            int partner = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "partner_name").Index;
-            grid.ClearSelection();
-            foreach (int row in new[] { 0, 1 })
+            Func<string, int> column = field => grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index;
+            Func<string, string, int[], string> copy = (first, second, rows) =>
             {
-                grid[number, row].Selected = true;
-                grid[partner, row].Selected = true;
-            }
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
-            Pump(100);
-            Assert.Equal("0001\tНомин ХХК\r\n0002\tГовь ХК", Clipboard.GetText());
-
-            int creator = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "created_user").Index;
-            grid.ClearSelection();
-            foreach (int row in new[] { 1, 2 })
-            {
-                grid[partner, row].Selected = true;
-                grid[creator, row].Selected = true;
-            }
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
-            Pump(100);
-            Assert.Equal("Говь ХК\tАдмин\r\n\tАдмин", Clipboard.GetText());
+                grid.ClearSelection();
+                foreach (int row in rows)
+                {
+                    grid[column(first), row].Selected = true;
+                    grid[column(second), row].Selected = true;
+                }
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.C) });
+                Pump(100);
+                return Clipboard.GetText();
+            };
+            Assert.Equal("0001\tНомин ХХК\r\n0002\tГовь ХК", copy("doc_num", "partner_name", new[] { 0, 1 }));
+            Assert.Equal("Говь ХК\tАдмин\r\n\tАдмин", copy("partner_name", "created_user", new[] { 1, 2 }));
         });
     }
 
